@@ -1,0 +1,17 @@
+using System;
+
+namespace Brilator.KMS.Exceptions
+{
+    /// <summary>
+    /// Carries only the message. It derives from ApplicationException, so catching that type
+    /// catches this too.
+    /// </summary>
+    public class NotLoginException : ApplicationException
+    {
+        public NotLoginException(string message)
+            : base(message)
+        {
+
+        }
+    }
+}
