@@ -8,7 +8,6 @@ using NPOI.SS.UserModel;
 using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
 
-using DevExpress.XtraEditors;
 using NPOI.XSSF.UserModel;
 using NPOI.Util;
 /// <summary>

@@ -1,11 +1,6 @@
 using System;
 
-using Brilator.KMS.ORMapping;
 using Brilator.KMS.Types;
-using Brilator.KMS.Types.Base;
-using Brilator.KMS.Types.Personnel;
-using Brilator.KMS.Types.Handle;
-using Brilator.KMS.Databases;
 
 namespace Brilator.KMS.Domain
 {

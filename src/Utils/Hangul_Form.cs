@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors;
 using System.Windows.Forms;
 
 namespace Brilator.KMS.Utils

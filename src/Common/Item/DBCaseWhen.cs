@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
-using Brilator.KMS.Common.Enum;
 using Brilator.KMS.Common.Struct;
 using Brilator.KMS.Report;
 

@@ -1,8 +1,6 @@
 using System;
 using Brilator.KMS.Common.Item;
-using Brilator.KMS.Util.Convertion;
 using Brilator.KMS.Common.Struct;
-using Brilator.KMS.Common.Enum;
 using Brilator.KMS.Report;
 
 namespace Brilator.KMS.Common.Report

@@ -1,7 +1,5 @@
 using System;
 using Brilator.KMS.Config;
-using Brilator.KMS.Config.Enums;
-using Brilator.KMS.Config.Interface;
 using Brilator.KMS.Domain;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;

@@ -1,0 +1,63 @@
+using System.Data;
+using System.IO;
+using KMS.Common;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+public class BaseJobsTests
+{
+    [Fact]
+    public void ExcelExportAndImport()
+    {
+        DataSet ds = new DataSet();
+        DataTable t1 = ds.Tables.Add("Emp");
+        t1.Columns.Add("Code");
+        t1.Columns.Add("Name");
+        t1.Rows.Add("0001", "张三");
+        t1.Rows.Add("0002", "李四");
+        DataTable t2 = ds.Tables.Add("Dev");
+        t2.Columns.Add("Id");
+        t2.Rows.Add(7);
+        string file = Path.Combine(Path.GetTempPath(), "kms_excel_test.xls");
+
+        ExcelHelper.ExportDataSetToExcel(ds, file, "Sheet1,Sheet2", true);
+        DataSet back = ExcelHelper.ImportDataSetFromExcel(file, 0);
+
+        Assert.Equal(2, back.Tables.Count);
+        DataTable b1 = back.Tables[0];
+        Assert.Equal(new[] { "Code", "Name" }, new[] { b1.Columns[0].ColumnName, b1.Columns[1].ColumnName });
+        // The header row comes back as the first data row.
+        Assert.Equal(3, b1.Rows.Count);
+        Assert.Equal("Code", b1.Rows[0][0]);
+        Assert.Equal("0002", b1.Rows[2][0]);
+        Assert.Equal("李四", b1.Rows[2][1]);
+        Assert.Equal("Id", back.Tables[1].Columns[0].ColumnName);
+        Assert.Equal("7", back.Tables[1].Rows[1][0]);
+    }
+
+    [Fact]
+    public void ExcelImportSkipsSheetWithoutHeaderRow()
+    {
+        HSSFWorkbook wb = new HSSFWorkbook();
+        wb.CreateSheet("Empty");
+        wb.CreateSheet("Data").CreateRow(0).CreateCell(0).SetCellValue("Col");
+        MemoryStream ms = new MemoryStream();
+        wb.Write(ms);
+
+        DataSet ds = ExcelHelper.ImportDataSetFromExcel(new MemoryStream(ms.ToArray()), 0);
+
+        Assert.Single(ds.Tables);
+        Assert.Equal("Col", ds.Tables[0].Columns[0].ColumnName);
+    }
+
+    [Fact]
+    public void ConfigManagerAnswersFixedKeysThenAppSettings()
+    {
+        Assert.Equal("dateRange", ConfigManager.GetValue("DateRangeFilterTag"));
+        Assert.Equal("tags", ConfigManager.GetValue("TagFilterTag"));
+        Assert.Equal("1", ConfigManager.GetValue("RootKnowledgeClassId"));
+        Assert.Equal("/Resource/GetBinaryResource", ConfigManager.GetValue("BinaryResourceLocation"));
+        Assert.Equal("v1", ConfigManager.GetValue("KmsTestKey"));
+        Assert.Null(ConfigManager.GetValue("KmsMissingKey"));
+    }
+}
