@@ -25,7 +25,7 @@ namespace Brilator.KMS.Utils
                 return -1;
             }
             // A one-day cycle always gives position 0.
-            if (arrShift.Shift.Period == 1)
+            if (((ShiftInfo)arrShift.Shift).Period == 1)
             {
                 return 0;
             }
@@ -45,7 +45,7 @@ namespace Brilator.KMS.Utils
             }
 
             // Example: three counted days, BeginPeriod 1, Period 4 gives (3-1+1)%4 = 3.
-            return (workDays - 1 + arrShift.BeginPeriod) % arrShift.Shift.Period;
+            return (workDays - 1 + arrShift.BeginPeriod) % ((ShiftInfo)arrShift.Shift).Period;
         }
 
         /// <summary>
@@ -62,14 +62,14 @@ namespace Brilator.KMS.Utils
                 return -1;
             }
 
-            // Monday counts as 0 and Sunday as -1, which becomes 6; each BeginPeriod step adds one
-            // whole week.
-            int shiftDay = (int)(arrShift.BeginPeriodDate.DayOfWeek) - 1 + arrShift.BeginPeriod * 7;
-            shiftDay = (shiftDay) < 0 ? (shiftDay + 7) : shiftDay;
+            // Monday counts as 0 and Sunday as -1, which becomes 6; then each BeginPeriod step adds
+            // one whole week.
+            int shiftDay = (int)(arrShift.BeginPeriodDate.DayOfWeek) - 1;
+            shiftDay = ((shiftDay) < 0 ? (shiftDay + 7) : shiftDay) + arrShift.BeginPeriod * 7;
 
             // Example: start Wednesday (1), BeginPeriod 0, 10 days later, Period 2: (1+10)%14 =
             // 11.
-            return (shiftDay + (int)(curDate - arrShift.BeginPeriodDate).TotalDays) % (arrShift.Shift.Period * 7);
+            return (shiftDay + (int)(curDate - arrShift.BeginPeriodDate).TotalDays) % (((ShiftInfo)arrShift.Shift).Period * 7);
 
         }
 
@@ -87,11 +87,11 @@ namespace Brilator.KMS.Utils
                 return -1;
             }
 
-            // Each month is treated as 31 days, and the day of the month gives the offset within
-            // it.
-            int shiftDay = (int)(arrShift.BeginPeriodDate.Date.Day) - 1 + arrShift.BeginPeriod * 31;
-            // Example: start on day 5, BeginPeriod 0, 40 days later, Period 2: (4+40)%62 = 44.
-            return (shiftDay + (int)(curDate - arrShift.BeginPeriodDate).TotalDays) % (arrShift.Shift.Period * 31);
+            // Each month of the cycle takes 31 slots, and the day of the month less one gives the
+            // offset within it. Example: start 5 January, BeginPeriod 0, Period 2: 14 February is
+            // in the second month, 31 + 13 = 44.
+            int months = (curDate.Year - arrShift.BeginPeriodDate.Year) * 12 + curDate.Month - arrShift.BeginPeriodDate.Month;
+            return (months + arrShift.BeginPeriod) % ((ShiftInfo)arrShift.Shift).Period * 31 + curDate.Day - 1;
 
         }
     }

@@ -152,9 +152,9 @@ namespace Brilator.KMS.Types.Rules
         /// <returns></returns>
         public bool IsWeekend(DateTime dt)
         {
-            // Precedence order: an explicit WEEKEND entry wins first, then an explicit WORKDAY
-            // entry overrides the weekly pattern, and only then is the weekly weekend list
-            // checked.
+            // Precedence order: an explicit WEEKEND entry wins first, then an explicit NORMAL
+            // (working day) entry overrides the weekly pattern, and only then is the weekly
+            // weekend list checked.
             foreach (UnNormalDayInfo info in this.listUnnormaldayInfo)
             {
                 if (info.DayType == DAY_TYPE.WEEKEND && info.UnNormalDate == dt)
@@ -164,7 +164,7 @@ namespace Brilator.KMS.Types.Rules
             }
             foreach (UnNormalDayInfo info in this.listUnnormaldayInfo)
             {
-                if (info.DayType == DAY_TYPE.WORKDAY && info.UnNormalDate == dt)
+                if (info.DayType == DAY_TYPE.NORMAL && info.UnNormalDate == dt)
                 {
                     return false;
                 }

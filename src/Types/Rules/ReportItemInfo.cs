@@ -7,7 +7,7 @@ namespace Brilator.KMS.Types.Rules
     /// Renaming or retyping a field changes what existing serialized data maps to.
     /// </summary>
     [Serializable]
-    public class ReportItem : Brilator.KMS.Config.IConfigInfo
+    public class ReportItemInfo : Brilator.KMS.Config.IConfigInfo
     {
         #region 属性
         /// <summary>
@@ -93,5 +93,25 @@ namespace Brilator.KMS.Types.Rules
             set { roundAfterAddup = value; }
         }
         #endregion
+
+        /// <summary>
+        /// Every setting takes part, compared by value, as in the sibling rule parts.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            ReportItemInfo item = obj as ReportItemInfo;
+            if (item == null)
+            {
+                return false;
+            }
+            return item.ItemName == ItemName && item.ItemSign == ItemSign && item.MinPeriod == MinPeriod
+                && item.MinPeriodUnit == MinPeriodUnit && item.Round == Round && item.ComputeByTimes == ComputeByTimes
+                && item.ClassByShift == ClassByShift && item.RoundAfterAddup == RoundAfterAddup;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
     }
 }
