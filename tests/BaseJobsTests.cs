@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using Brilator.KMS.Types;
 using KMS.Common;
 using NPOI.HSSF.UserModel;
 using Xunit;
@@ -59,5 +61,19 @@ public class BaseJobsTests
         Assert.Equal("/Resource/GetBinaryResource", ConfigManager.GetValue("BinaryResourceLocation"));
         Assert.Equal("v1", ConfigManager.GetValue("KmsTestKey"));
         Assert.Null(ConfigManager.GetValue("KmsMissingKey"));
+    }
+
+    [Fact]
+    public void CallbackSinkRelaysProgressToEverySubscriber()
+    {
+        CallbackSink sink = new CallbackSink();
+        sink.HandleToClient(1, 0, "a", "b");
+        List<string> got = new List<string>();
+        sink.OnHostToClient += (t, d, up, down) => got.Add(t + "/" + d + " " + up + " " + down);
+        sink.OnHostToClient += (t, d, up, down) => got.Add("second");
+
+        sink.HandleToClient(10, 3, "up", "down");
+
+        Assert.Equal(new[] { "10/3 up down", "second" }, got);
     }
 }

@@ -110,11 +110,12 @@ namespace Brilator.KMS.Types
 		///  用于比较DevInfoEx的占位符，以便进行排序时的比较工作
 		/// </summary>
 		/// <param name="obj">将要比较的obj占位符</param>
-		/// <returns>如果调用此方法的对象应该排在obj所代表对象的前面，返回-1，否则返回1</returns>
+		/// <returns>如果调用此方法的对象应该排在obj所代表对象的前面，返回-1，相同返回0，否则返回1</returns>
 		public int CompareTo(object obj)
 		{
-			// obj must be a DevInfoEx, or the cast throws. Equal IDs return 1, never 0, so the
-			// result only serves ordering, not equality.
+			// obj must be a DevInfoEx, or the cast throws. Equal IDs return 0.
+			if( this.DevID == ((DevInfoEx)obj).DevID )
+				return 0;
 			if( this.DevID < ((DevInfoEx)obj).DevID )
 				return -1;
 			else

@@ -1239,29 +1239,7 @@ namespace Brilator.KMS.Utils
                     // Invalid Base64 throws a FormatException and aborts the whole parse.
                     ri.ImageData = System.Convert.FromBase64String(base64);
                 }
-                if (match.Groups["status"].Success)
-                {
-                    // Status "1" maps to on, "2" to off, and anything else to normal. Records
-                    // without a status keep the default RcdType.
-                    switch (match.Groups["status"].Value)
-                    {
-                        case "1":
-                            {
-                                ri.RcdType = RCD_TYPE.ON;
-                                break;
-                            }
-                        case "2":
-                            {
-                                ri.RcdType = RCD_TYPE.OFF;
-                                break;
-                            }
-                        default:
-                            {
-                                ri.RcdType = RCD_TYPE.NORMAL;
-                                break;
-                            }
-                    }
-                }
+                SetRcdType(ri, match);
 
                 rcdList.Add(ri);
             }
@@ -1278,8 +1256,37 @@ namespace Brilator.KMS.Utils
         }
 
         /// <summary>
+        /// Status "1" maps to on, "2" to off, and anything else to normal. Records without a
+        /// status keep the default RcdType.
+        /// </summary>
+        private static void SetRcdType(RcdInfo ri, Match match)
+        {
+            if (match.Groups["status"].Success)
+            {
+                switch (match.Groups["status"].Value)
+                {
+                    case "1":
+                        {
+                            ri.RcdType = RCD_TYPE.ON;
+                            break;
+                        }
+                    case "2":
+                        {
+                            ri.RcdType = RCD_TYPE.OFF;
+                            break;
+                        }
+                    default:
+                        {
+                            ri.RcdType = RCD_TYPE.NORMAL;
+                            break;
+                        }
+                }
+            }
+        }
+
+        /// <summary>
         /// This overload is used for block-wise reading. The caller's counters are shared through
-        /// ref, and status is not read here.
+        /// ref.
         /// </summary>
         public static List<RcdInfo> ParseToRcdInfoList(
             long devId, string retStr,
@@ -1337,6 +1344,7 @@ namespace Brilator.KMS.Utils
                     string base64 = match.Groups["photo"].Value;
                     ri.ImageData = System.Convert.FromBase64String(base64);
                 }
+                SetRcdType(ri, match);
 
                 rcdList.Add(ri);
             }
@@ -1666,8 +1674,8 @@ namespace Brilator.KMS.Utils
                                         RegexOptions.ExplicitCapture);
             }
             //remove the blank line at the beginning and at the end   去掉首尾空白行
-            string blanklinesPattern = @"^(?:[\r\n]*)(?<content>[\S\s]*)(?:[\r\n]*)$";
-            // This removes the line breaks at the front of the stored record.
+            string blanklinesPattern = @"^(?:[\r\n]*)(?<content>[\S\s]*?)(?:[\r\n]*)$";
+            // This removes the line breaks at the front and the end of the stored record.
             Match match = Regex.Match(secContent, blanklinesPattern);
             if (match.Success)
             {
@@ -1694,14 +1702,14 @@ namespace Brilator.KMS.Utils
 
             //for upload or download depends on where command starts 
             int startPosition = 0;
-            string successRetPattern = "Return\\(result=\"success\"";
+            string successRetPattern = "Return\\(result=\"success\"|SetEmployee\\(";
             match = Regex.Match(secContent, successRetPattern);
             if (match.Success)
             {
                 // The reply header is cut off and replaced: `Return(result="success" id="7"...)`
                 // becomes `SetEmployee( id="7"...)`. Text that already starts with SetEmployee(
-                // has no header, so it is passed on whole.
-                startPosition = match.Index + "Return(result=\"success\"".Length;
+                // loses that head too, so it is not written twice.
+                startPosition = match.Index + match.Length;
             }
             secContent = secContent.Substring(startPosition, secContent.Length - startPosition);
 
@@ -1752,13 +1760,13 @@ namespace Brilator.KMS.Utils
 
             //remove the blank line at the beginning and at the end   去掉首尾空白行
             string blanklinesPattern = "";
-            blanklinesPattern = @"^(?:[\r\n]*)(?<content>[\S\s]*)(?:[\r\n]*)$";
+            blanklinesPattern = @"^(?:[\r\n]*)(?<content>[\S\s]*?)(?:[\r\n]*)$";
             Match match = Regex.Match(secContent, blanklinesPattern);
             if (match.Success)
             {
                 secContent = match.Groups["content"].Value;
             }
-            if (ai.DevType.GetType() != devType.GetType())
+            if (ai.DevType != devType)
             {
                 throw new InvalidOperationException("操作无法继续，因为命令字符串与设备的型号不相同。");
             }
@@ -1770,13 +1778,13 @@ namespace Brilator.KMS.Utils
 
             //for upload or download depends on where command starts 
             int startPosition = 0;
-            string successRetPattern = "Return\\(result=\"success\"";
+            string successRetPattern = "Return\\(result=\"success\"|SetManager\\(";
             match = Regex.Match(secContent, successRetPattern);
             if (match.Success)
             {
                 // The same header replacement is applied for admins, with SetManager( as the
                 // prefix.
-                startPosition = match.Index + "Return(result=\"success\"".Length;
+                startPosition = match.Index + match.Length;
             }
             secContent = secContent.Substring(startPosition, secContent.Length - startPosition);
 
