@@ -173,8 +173,10 @@ namespace Brilator.KMS.Common.Item
 				result.AddRange(caseWhen.GainTable());
 			}
 
-			// Throws when CaseItem is null, unlike GainSql, which checks for it.
-			result.AddRange(this._expressItem.GainTable());
+			if (this._expressItem != null)
+			{
+				result.AddRange(this._expressItem.GainTable());
+			}
 
 			return result;
 		}
@@ -188,11 +190,7 @@ namespace Brilator.KMS.Common.Item
 			StringBuilder strSql = new StringBuilder(" CASE ");
 			string elseSql = string.Empty;
 
-			if (this._expressItem != null)
-			{
-				strSql.Append(string.Format(" {0} ", _expressItem.GainSql()));
-			}
-
+			// The selector is not written: it already stands in the WHEN conditions.
 			// Any branch whose SQL starts with ELSE is held back and emitted just before END; if
 			// several do, only the last is kept.
 			foreach (DBCaseWhen dbCaseWhen in this._caseWhen)
@@ -326,7 +324,7 @@ namespace Brilator.KMS.Common.Item
 			}
 
 			// Case...When依赖
-			foreach (DBCaseWhen caseWhen in CaseWhen)
+			foreach (DBCaseWhen caseWhen in _caseWhen)
 			{
 				if (caseWhen.CheckReference(itemNeedCheck))
 				{
@@ -349,17 +347,19 @@ namespace Brilator.KMS.Common.Item
 			List<string> tempList = GainTable();
 			foreach (string tableName in tempList)
 			{
-				// Adding the same table twice throws, since GainTable can list a table once for
-				// each branch.
-				dbItemStruct.dicTables.Add(tableName, "");
+				// GainTable can list a table once for each branch; the dictionary keeps it once.
+				dbItemStruct.dicTables[tableName] = "";
 			}
 
 			listDbItemStruct.Add(dbItemStruct);
 
 			// Child items are recorded at the parent's levels, not one level deeper.
-			this.CaseItem.GetDbItemStruct(this, parentHLevelX, parentVLevelY, ref listDbItemStruct);
+			if (this.CaseItem != null)
+			{
+				this.CaseItem.GetDbItemStruct(this, parentHLevelX, parentVLevelY, ref listDbItemStruct);
+			}
 
-			foreach (DBCaseWhen caseWhen in CaseWhen)
+			foreach (DBCaseWhen caseWhen in _caseWhen)
 			{
 				caseWhen.GetDbItemStruct(this, parentHLevelX, parentVLevelY, ref listDbItemStruct);
 			}

@@ -278,7 +278,7 @@ namespace Brilator.KMS.Common.Item
             List<String> tables = GainTable();
             foreach (String table in tables)
             {
-                dbItemStructTemp.dicTables.Add(table, "");
+                dbItemStructTemp.dicTables[table] = "";
             }
 
             listDbItemStruct.Add(dbItemStructTemp);

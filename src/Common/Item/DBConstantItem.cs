@@ -119,12 +119,12 @@ namespace Brilator.KMS.Common.Item
         }
 
         /// <summary>
-        /// Returns null, not an empty list.
+        /// Returns an empty list: a constant uses no table.
         /// </summary>
         public override List<string> GainTable()
         {
             //常量无关系配置
-            return null;
+            return new List<string>();
         }
 
         /// <summary>

@@ -142,7 +142,7 @@ namespace Brilator.KMS.Common.Item
             string itemLeft;
             // A child of type Express is cast to DBExpressCalcutedItem; if it is another DBItem,
             // the cast gives null and PriorityOfExpress throws.
-            if (_leftItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_leftItem as DBExpressCalcutedItem, this))
+            if (_leftItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_leftItem as DBExpressCalcutedItem, this, false))
             {
                 // A child with no show name, or a constant, is expanded inline; a named child is
                 // shown only as its @id reference.
@@ -167,7 +167,7 @@ namespace Brilator.KMS.Common.Item
                 }
             }
             string itemRight;
-            if (_rightItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_rightItem as DBExpressCalcutedItem, this))
+            if (_rightItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_rightItem as DBExpressCalcutedItem, this, true))
             {
                 if (_rightItem.ItemShowName.Equals(String.Empty) || _rightItem.DefineType.Equals(AllItemType.Constant))
                 {
@@ -202,7 +202,7 @@ namespace Brilator.KMS.Common.Item
         public override string GainSql()
         {
             string itemLeft;
-            if (_leftItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_leftItem as DBExpressCalcutedItem, this))
+            if (_leftItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_leftItem as DBExpressCalcutedItem, this, false))
             {
                 // SQL always expands the whole child expression, even when it has a name, and adds
                 // parentheses only where precedence needs them.
@@ -213,7 +213,7 @@ namespace Brilator.KMS.Common.Item
                 itemLeft = _leftItem.GainSql();
             }
             string itemRight;
-            if (_rightItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_rightItem as DBExpressCalcutedItem, this))
+            if (_rightItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_rightItem as DBExpressCalcutedItem, this, true))
             {
                 itemRight = String.Format("({0})", _rightItem.GainSql());
             }
@@ -242,7 +242,7 @@ namespace Brilator.KMS.Common.Item
         public override string GetShowText()
         {
             string itemLeft;
-            if (_leftItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_leftItem as DBExpressCalcutedItem, this))
+            if (_leftItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_leftItem as DBExpressCalcutedItem, this, false))
             {
                 if (_leftItem.ItemShowName.Equals(String.Empty)||_leftItem.DefineType.Equals(AllItemType.Constant))
                 {
@@ -265,7 +265,7 @@ namespace Brilator.KMS.Common.Item
                 }
             }
             string itemRight;
-            if (_rightItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_rightItem as DBExpressCalcutedItem, this))
+            if (_rightItem.DefineType.Equals(AllItemType.Express) && PriorityOfExpress(_rightItem as DBExpressCalcutedItem, this, true))
             {
                 if (_rightItem.ItemShowName.Equals(String.Empty) || _rightItem.DefineType.Equals(AllItemType.Constant))
                 {
@@ -295,11 +295,36 @@ namespace Brilator.KMS.Common.Item
         /// </summary>
         /// <param name="itemChild">子级</param>
         /// <param name="itemParent">父级</param>
-        /// <returns>子级优先级是否小于父级，否则加括号</returns>
-        private static bool PriorityOfExpress(DBExpressCalcutedItem itemChild, DBExpressCalcutedItem itemParent)
+        /// <param name="isRightChild">是否右子树</param>
+        /// <returns>子级优先级是否小于父级（右子树为不大于），是则加括号</returns>
+        private static bool PriorityOfExpress(DBExpressCalcutedItem itemChild, DBExpressCalcutedItem itemParent, bool isRightChild)
         {
-            return (itemChild.ExpressCalcuted.ExpressCalcutedName.Equals("+") || itemChild.ExpressCalcuted.ExpressCalcutedName.Equals("-")) 
-                && (itemParent.ExpressCalcuted.ExpressCalcutedName.Equals("*") || itemParent.ExpressCalcuted.ExpressCalcutedName.Equals("/"));
+            int child = Priority(itemChild.ExpressCalcuted.ExpressCalcutedName);
+            int parent = Priority(itemParent.ExpressCalcuted.ExpressCalcutedName);
+            // A right operand of the same level is bracketed too: a - (b - c) is not a - b - c.
+            return child < parent || (isRightChild && child == parent);
+        }
+
+        /// <summary>
+        /// 运算符的优先级：* / 高于 + -，高于比较，高于 and，高于 or
+        /// </summary>
+        private static int Priority(string expressCalcutedName)
+        {
+            switch (expressCalcutedName)
+            {
+                case "*":
+                case "/":
+                    return 4;
+                case "+":
+                case "-":
+                    return 3;
+                case "and":
+                    return 1;
+                case "or":
+                    return 0;
+                default:
+                    return 2;
+            }
         }
 
         /// <summary>
@@ -339,8 +364,7 @@ namespace Brilator.KMS.Common.Item
         /// <param name="listDbItemStruct">字段集合</param>
         public override void GetDbItemStruct(DBItem parentDbItem, int parentHLevelX, int parentVLevelY, ref List<Brilator.KMS.Common.Struct.DbItemStruct> listDbItemStruct)
         {
-            // GainTable may list a table twice, and Add on the dictionary then throws for the
-            // duplicate key.
+            // GainTable may list a table twice; the dictionary keeps it once.
             Struct.DbItemStruct dis = new Struct.DbItemStruct();
             dis.parentDbItem = parentDbItem;
             dis.dbItem = this;
@@ -349,7 +373,7 @@ namespace Brilator.KMS.Common.Item
             List<string> lstT = GainTable();
             foreach (string tn in lstT)
             {
-                dis.dicTables.Add(tn, "");
+                dis.dicTables[tn] = "";
             }
             listDbItemStruct.Add(dis);
             // Every node is added before its children with the same levels, which gives pre-order:

@@ -177,7 +177,7 @@ namespace Brilator.KMS.Common.Item
             List<string> listTables = GainTable();
             foreach (string strTable in listTables)
             {
-                structDbItem.dicTables.Add(strTable, "");
+                structDbItem.dicTables[strTable] = "";
             }
             
             // The node is added before its argument, so the list comes out parent-first.

@@ -6,7 +6,7 @@ namespace Brilator.KMS.Common.Report
     /// 明细关系定义
     /// </summary>
     [Serializable]
-    public class DBtableColumnsRelations 
+    public class DBTableRelations 
     {
         /// <summary>
         /// 主表记录ID
@@ -35,7 +35,7 @@ namespace Brilator.KMS.Common.Report
         /// <param name="tableId">主表ID</param>
         /// <param name="col1">列1</param>
         /// <param name="col2">列2</param>
-        public DBtableColumnsRelations(string Id,string tableId, string col1, string col2)
+        public DBTableRelations(string Id,string tableId, string col1, string col2)
         {
             // Fields are set only here and exposed read-only, so a relation cannot change after it
             // is built.
