@@ -51,6 +51,8 @@ public class ReportItemTests
         Assert.Equal("T1.Hours", hours.GainSql());
         Assert.Equal("'O''Neil'", new DBConstantItem("4", "", "varchar", "O'Neil", "1", AllItemType.Constant).GainSql());
         Assert.Equal("T1.Hours * 1.5", Calc("10", "", "*", hours, Num("5", "1.5")).GainSql());
+        // A numeric constant that holds no number is quoted, not spliced into the SQL.
+        Assert.Equal("T1.Hours * '1.5 h'", Calc("10", "", "*", hours, Num("5", "1.5 h")).GainSql());
         Assert.Equal("(T1.Hours + T1.Overtime) * T2.Rate", Calc("11", "", "*", Calc("12", "", "+", hours, overtime), rate).GainSql());
         Assert.Equal("SUM(T1.Hours)", Squeeze(new DBFunctionItem("20", "", "int", new DBFunction("1", "SUM"), hours, "Function").GainSql()));
         Assert.Equal("CAST( T1.Hours AS VarChar(20) )", new DBCastItem("30", "", "varchar", hours, "Cast", new DBDataType(SqlDbType.VarChar), 20).GainSql());

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -134,13 +135,14 @@ namespace Brilator.KMS.Common.Item
         public override string GainSql()
         {
             // A string constant is quoted and has its quotes doubled. Example: O'Neil becomes
-            // 'O''Neil'. A null value becomes ''.
-            if (this._constantType.Equals("1"))
+            // 'O''Neil'. A null value becomes ''. A numeric constant is written as the number it
+            // holds; text that is no number is quoted like a string.
+            decimal number;
+            if (this._constantType.Equals("1") || !decimal.TryParse(this._constantValue, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
             {
                 return "'" + (this._constantValue ?? string.Empty).Replace("'", "''") + "'";
             }
-            // A numeric constant is emitted as stored, without quoting.
-            return this._constantValue;
+            return number.ToString(CultureInfo.InvariantCulture);
         }
 
         public override bool CheckReference(DBItem itemNeedCheck)

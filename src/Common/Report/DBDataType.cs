@@ -43,7 +43,8 @@ namespace Brilator.KMS.Common.Report
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equal types have the same ToString text, so they hash alike.
+            return Convert.ToString(_dataType).GetHashCode();
         }
     }
 }

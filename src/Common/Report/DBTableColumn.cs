@@ -159,12 +159,11 @@ namespace Brilator.KMS.Common.Report
         }
 
         /// <summary>
-        /// The hash is per instance, so two columns that are Equals can have different hashes and
-        /// are unreliable as dictionary or hash set keys.
+        /// The hash follows the table and column name, like Equals.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (_tableName + "." + _columnName).GetHashCode();
         }
 
         #endregion
