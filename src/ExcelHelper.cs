@@ -121,9 +121,8 @@ public class ExcelHelper
                     sheetDt.Columns.Add(sheetCol);
                 }
                 
-                // Rows are read from FirstRowNum, so the header row and any rows above it are also
-                // added as data rows.
-                for (int i = sheet.FirstRowNum; i <= sheet.LastRowNum; i++)
+                // Data rows are the rows below the header row.
+                for (int i = headerRowIndex + 1; i <= sheet.LastRowNum; i++)
                 {
                     IRow row = sheet.GetRow(i);
                     if (row == null)
@@ -131,14 +130,13 @@ public class ExcelHelper
                         continue;
                     }
                     DataRow dr = sheetDt.NewRow();
-                    for (int j = row.FirstCellNum; j < lastCellNum; j++)
+                    for (int j = headerRow.FirstCellNum; j < lastCellNum; j++)
                     {
                         if (row.GetCell(j) != null)
                         {
-                            // The sheet cell index is used directly as the table column index,
-                            // which lines up only when the header begins in column A. Empty cells
-                            // stay DBNull.
-                            dr[j] = row.GetCell(j).ToString();
+                            // Cells are read under the header's columns, counted from its first
+                            // cell. Empty cells stay DBNull.
+                            dr[j - headerRow.FirstCellNum] = row.GetCell(j).ToString();
                         }
                     }
                     sheetDt.Rows.Add(dr);

@@ -28,28 +28,30 @@ public class BaseJobsTests
         Assert.Equal(2, back.Tables.Count);
         DataTable b1 = back.Tables[0];
         Assert.Equal(new[] { "Code", "Name" }, new[] { b1.Columns[0].ColumnName, b1.Columns[1].ColumnName });
-        // The header row comes back as the first data row.
-        Assert.Equal(3, b1.Rows.Count);
-        Assert.Equal("Code", b1.Rows[0][0]);
-        Assert.Equal("0002", b1.Rows[2][0]);
-        Assert.Equal("李四", b1.Rows[2][1]);
+        Assert.Equal(2, b1.Rows.Count);
+        Assert.Equal("0001", b1.Rows[0][0]);
+        Assert.Equal("李四", b1.Rows[1][1]);
         Assert.Equal("Id", back.Tables[1].Columns[0].ColumnName);
-        Assert.Equal("7", back.Tables[1].Rows[1][0]);
+        Assert.Equal("7", back.Tables[1].Rows[0][0]);
     }
 
     [Fact]
-    public void ExcelImportSkipsSheetWithoutHeaderRow()
+    public void ExcelImportSkipsSheetWithoutHeaderRowAndReadsBelowTheHeader()
     {
         HSSFWorkbook wb = new HSSFWorkbook();
-        wb.CreateSheet("Empty");
-        wb.CreateSheet("Data").CreateRow(0).CreateCell(0).SetCellValue("Col");
+        wb.CreateSheet("Empty").CreateRow(0).CreateCell(0).SetCellValue("Title");
+        NPOI.SS.UserModel.ISheet sheet = wb.CreateSheet("Data");
+        sheet.CreateRow(0).CreateCell(0).SetCellValue("Title");
+        sheet.CreateRow(1).CreateCell(1).SetCellValue("Col");
+        sheet.CreateRow(2).CreateCell(1).SetCellValue("v");
         MemoryStream ms = new MemoryStream();
         wb.Write(ms);
 
-        DataSet ds = ExcelHelper.ImportDataSetFromExcel(new MemoryStream(ms.ToArray()), 0);
+        DataSet ds = ExcelHelper.ImportDataSetFromExcel(new MemoryStream(ms.ToArray()), 1);
 
         Assert.Single(ds.Tables);
         Assert.Equal("Col", ds.Tables[0].Columns[0].ColumnName);
+        Assert.Equal("v", ((DataRow)Assert.Single(ds.Tables[0].Rows))[0]);
     }
 
     [Fact]
