@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Brilator.KMS.Domain;
+using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.Types.Rules;
 using Brilator.KMS.Utils;
 using Xunit;
@@ -105,5 +108,20 @@ public class RuleTests
         Assert.Equal(1, CaculateCommonMethod.getRegularOrder_UnitMonth(new DateTime(2026, 5, 2), month));
         Assert.Equal(44, CaculateCommonMethod.getRegularOrder_UnitMonth(new DateTime(2026, 2, 14), Arrange(new DateTime(2026, 1, 5), 2, 0)));
         Assert.Equal(13, CaculateCommonMethod.getRegularOrder_UnitMonth(new DateTime(2026, 2, 14), Arrange(new DateTime(2026, 1, 5), 2, 1)));
+    }
+
+    [Fact]
+    public void AttendanceResultOfEveryShiftTypeIsSerialized()
+    {
+        AttendInfo att = new AttendInfo();
+        att.DictShiftRet.Add(new DateTime(2026, 10, 5), new ShiftResultSignin { EmployeeID = 7 });
+        att.DictShiftRet.Add(new DateTime(2026, 10, 6), new ShiftResultSum { EmployeeID = 7 });
+        MemoryStream ms = new MemoryStream();
+        new BinaryFormatter().Serialize(ms, att);
+        ms.Position = 0;
+
+        AttendInfo back = (AttendInfo)new BinaryFormatter().Deserialize(ms);
+        Assert.IsType<ShiftResultSignin>(back.DictShiftRet[new DateTime(2026, 10, 5)]);
+        Assert.Equal(7, back.DictShiftRet[new DateTime(2026, 10, 6)].EmployeeID);
     }
 }

@@ -79,6 +79,7 @@ namespace Brilator.KMS.Types.Arrange
     /// 签到类型
     /// 类型：无load无刷卡设备
     /// </summary>
+    [Serializable]
     public class ShiftResultSignin : ShiftResult
     {
         /// <summary>
@@ -90,6 +91,7 @@ namespace Brilator.KMS.Types.Arrange
     /// 总量考核类型的班次结果
     /// 类型：sum
     /// </summary>
+    [Serializable]
     public class ShiftResultSum : ShiftResult
     {
     }

@@ -168,7 +168,8 @@ namespace Brilator.KMS.Types.Rules
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equal settings have the same ID.
+            return ID;
         }
         #endregion
 
