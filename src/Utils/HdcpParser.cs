@@ -475,6 +475,7 @@ namespace Brilator.KMS.Utils
                         {
                             if (progress.Cancel == true)
                             {
+                                hdcpFileReader.Dispose();
                                 return emps;
                             }
                             progress.FuncProgress((uint)hdcpFileInfo.Length,
@@ -516,6 +517,7 @@ namespace Brilator.KMS.Utils
                         {
                             // If the new record carries no id, the whole call returns null and the
                             // employees gathered so far are dropped.
+                            hdcpFileReader.Dispose();
                             return null;
                         }
 
@@ -770,9 +772,8 @@ namespace Brilator.KMS.Utils
 
             strLine = sr.ReadLine();
 
-            // The first line must be the success header. An empty file makes ReadLine return null,
-            // and Regex.Match then throws ArgumentNullException.
-            if (!Regex.Match(strLine, @"Return\(result=""success"" ").Success)
+            // The first line must be the success header; an empty file has none.
+            if (strLine == null || !Regex.Match(strLine, @"Return\(result=""success"" ").Success)
             {
                 sr.Dispose();
                 return null;
@@ -1957,12 +1958,14 @@ namespace Brilator.KMS.Utils
             }
 
             // The overlay goes to the bottom left corner with no padding.
-            Image newImage = MergeImage(Image.FromStream(new MemoryStream(imageDate)),
+            using (Image bigImage = Image.FromStream(new MemoryStream(imageDate)))
+            using (Image newImage = MergeImage(bigImage,
                                         smallImage,
-                                        ContentAlignment.BottomLeft, 0);
-
-            // ImageConverter returns the encoded bytes of the merged image.
-            return (byte[])new ImageConverter().ConvertTo(newImage, typeof(byte[]));
+                                        ContentAlignment.BottomLeft, 0))
+            {
+                // ImageConverter returns the encoded bytes of the merged image.
+                return (byte[])new ImageConverter().ConvertTo(newImage, typeof(byte[]));
+            }
         }
 
         public static byte[] imageToByteArray(Image imageIn, System.Drawing.Imaging.ImageFormat formatOfImage)
@@ -1977,11 +1980,10 @@ namespace Brilator.KMS.Utils
 
         public static Image byteArrayToImage(byte[] byteArrayIn)
         {
-            using (MemoryStream ms = new MemoryStream(byteArrayIn))
-            {
-                Image returnImage = Image.FromStream(ms);
-                return returnImage;
-            }
+            // The stream stays open for the life of the image, which may read from it.
+            MemoryStream ms = new MemoryStream(byteArrayIn);
+            Image returnImage = Image.FromStream(ms);
+            return returnImage;
         }
         #endregion
     }
