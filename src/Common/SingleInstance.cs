@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
@@ -24,7 +25,7 @@ namespace Brilator.KMS.Common
         {
             // A match needs both the same full executable path and a different process ID.
             // Same-named copies from other folders are ignored, and the current process is
-            // skipped. Reading another process's MainModule can throw when access is denied.
+            // skipped, and so is a process whose MainModule this user may not read.
             Process current = Process.GetCurrentProcess();
             string processName = current.MainModule.FileName;
             Process[] processes = Process.GetProcessesByName(current.ProcessName);
@@ -32,9 +33,16 @@ namespace Brilator.KMS.Common
             // Loop through the running processes in with the same name
             foreach (Process process in processes)
             {
-                if (process.MainModule.FileName == processName && process.Id != current.Id)
+                try
                 {
-                    return process;
+                    if (process.MainModule.FileName == processName && process.Id != current.Id)
+                    {
+                        return process;
+                    }
+                }
+                catch (Win32Exception)
+                {
+                    // Another user's process, or one with higher rights: access is denied.
                 }
             }
 
