@@ -13,7 +13,7 @@ namespace Brilator.KMS.Common
         /// <summary>
         /// Win32 SW_SHOWNORMAL: shows the window and restores it if it is minimized.
         /// </summary>
-        private const int WS_SHOWNORMAL = 1;
+        private const int SW_SHOWNORMAL = 1;
 
         #region Public Static Methods
 
@@ -27,7 +27,7 @@ namespace Brilator.KMS.Common
             // Same-named copies from other folders are ignored, and the current process is
             // skipped, and so is a process whose MainModule this user may not read.
             Process current = Process.GetCurrentProcess();
-            string processName = current.MainModule.FileName;
+            string fileName = current.MainModule.FileName;
             Process[] processes = Process.GetProcessesByName(current.ProcessName);
 
             // Loop through the running processes in with the same name
@@ -35,7 +35,7 @@ namespace Brilator.KMS.Common
             {
                 try
                 {
-                    if (process.MainModule.FileName == processName && process.Id != current.Id)
+                    if (process.MainModule.FileName == fileName && process.Id != current.Id)
                     {
                         return process;
                     }
@@ -58,7 +58,7 @@ namespace Brilator.KMS.Common
         {
             // The window is restored first, so a minimized window is shown before it is brought
             // forward. The return value comes from SetForegroundWindow only.
-            ShowWindowAsync(instance.MainWindowHandle, WS_SHOWNORMAL);
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
             return SetForegroundWindow(instance.MainWindowHandle);
         }
 
