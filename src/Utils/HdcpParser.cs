@@ -203,12 +203,12 @@ namespace Brilator.KMS.Utils
                     // starts at 17 and finds the quote at 18, so 18 - 10 + 1 = 9 characters go,
                     // which is exactly ` type="A"`. An empty value `type=""` also works: the
                     // search starts on the closing quote itself.
-                    int slash_qutoA = retStr.IndexOf("\"",
+                    int closingQuoteIndex = retStr.IndexOf("\"",
                                 retStr.IndexOf(" type") + " type".Length + 2);    // skip "type="A"" of " type..."
 
                     // The count runs from the leading space through the closing quote inclusive,
                     // so no double space is left behind.
-                    int charsToRemove = slash_qutoA -
+                    int charsToRemove = closingQuoteIndex -
                                         retStr.IndexOf(" type") + 1;
 
                     retStr = retStr.Remove(retStr.IndexOf(" type"), charsToRemove);
@@ -219,9 +219,9 @@ namespace Brilator.KMS.Utils
                 // removed, and only when it is preceded by a space.
                 if (retStr.Contains(" sn"))
                 {
-                    int slash_qutoA = retStr.IndexOf("\"",
+                    int closingQuoteIndex = retStr.IndexOf("\"",
                                 retStr.IndexOf(" sn") + " sn".Length + 2);
-                    int charsToRemove = slash_qutoA -
+                    int charsToRemove = closingQuoteIndex -
                                         retStr.IndexOf(" sn") + 1;
                     retStr = retStr.Remove(retStr.IndexOf(" sn"), charsToRemove);
                 }
@@ -231,9 +231,9 @@ namespace Brilator.KMS.Utils
                 // or algorithm version.
                 if (retStr.Contains(" alg_edition"))
                 {
-                    int slash_qutoA = retStr.IndexOf("\"",
+                    int closingQuoteIndex = retStr.IndexOf("\"",
                                 retStr.IndexOf(" alg_edition") + " alg_edition".Length + 2);
-                    int charsToRemove = slash_qutoA -
+                    int charsToRemove = closingQuoteIndex -
                                         retStr.IndexOf(" alg_edition") + 1;
                     retStr = retStr.Remove(retStr.IndexOf(" alg_edition"), charsToRemove);
                     // fw1.2.1 END
@@ -294,7 +294,7 @@ namespace Brilator.KMS.Utils
             // rather than garbage.
             PublicStaticMethod.GC_Collect();
 
-            long memIBefore = GC.GetTotalMemory(true);
+            long memBefore = GC.GetTotalMemory(true);
 
             // check whether supports utf-8 判断是否支持UTF-8编码
             int langID = 936; //cp936
@@ -319,7 +319,7 @@ namespace Brilator.KMS.Utils
             // The whole file is read into memory only when the managed heap, measured after a full
             // collection, is more than ten times the file size. For example, a 200 MB heap allows
             // files under 20 MB. Larger files go through the line-by-line branch below.
-            if (memIBefore / 10 > hdcpFileInfo.Length)    //内存足够时直接读入内存
+            if (memBefore / 10 > hdcpFileInfo.Length)    //内存足够时直接读入内存
             {
                 string content = hdcpFileReader.ReadToEnd();
                 string[] seps = { ")" };
@@ -408,7 +408,7 @@ namespace Brilator.KMS.Utils
 
                 // If the first line has no id, it is treated as blank and discarded. The next line
                 // must then start a record, or the loop stops at once.
-                if (match.Success == true)
+                if (match.Success)
                 {
                     currId = match.Groups["id"].ToString();
                 }
@@ -438,7 +438,7 @@ namespace Brilator.KMS.Utils
                         break;
                     }
 
-                    if (sbBuffer.Length == 0 && isRetSuccess != false)
+                    if (sbBuffer.Length == 0 && isRetSuccess)
                     {
                         // A record marker that is not at the start of the line, while nothing is
                         // buffered, is also treated as malformed.
@@ -464,7 +464,7 @@ namespace Brilator.KMS.Utils
                             continue;
                         }
                     }
-                    else if (sbBuffer.Length > 0 && isRetSuccess != false)
+                    else if (sbBuffer.Length > 0 && isRetSuccess)
                     {
                         // Progress here is measured in characters consumed against the file length
                         // in bytes. The bar can therefore end short of, or past, full when
@@ -473,7 +473,7 @@ namespace Brilator.KMS.Utils
 
                         if (progress != null)
                         {
-                            if (progress.Cancel == true)
+                            if (progress.Cancel)
                             {
                                 hdcpFileReader.Dispose();
                                 return emps;
@@ -513,7 +513,7 @@ namespace Brilator.KMS.Utils
                         emps.Add(empInfo);
 
                         match = Regex.Match(sbBuffer.ToString(), @"id=""(?<id>[^""]*)""");
-                        if (match.Success == false)
+                        if (!match.Success)
                         {
                             // If the new record carries no id, the whole call returns null and the
                             // employees gathered so far are dropped.
@@ -756,8 +756,7 @@ namespace Brilator.KMS.Utils
                 langID = PublicStaticMethod.GetLanguage(); //Language toolBox=>cp936 or gb2312 etc
             }
 
-            Encoding encoding = Encoding.GetEncoding(langID);
-            Encoding e = TxtFileEncoding.GetEncoding(rcdFileName, encoding);
+            Encoding e = TxtFileEncoding.GetEncoding(rcdFileName, Encoding.GetEncoding(langID));
             StreamReader sr = new StreamReader(
               rcdFileName,
               e,
@@ -797,7 +796,6 @@ namespace Brilator.KMS.Utils
 
             bool bNeedDecrypt = false;
 
-            charArr = new char[nLength];
             nR = sr.Read(charArr, 0, nLength);
             // The string is built from the whole array, so a short read leaves '\0' characters
             // after the real data. The final parses drop the last character of the buffer.
@@ -1375,7 +1373,7 @@ namespace Brilator.KMS.Utils
         {
             ipStrNotDot = ipAddr;
             string[] members = ipAddr.Split('.');
-            int[] members2 = new int[4];
+            int[] octets = new int[4];
 
             if (members.Length != 4)
             {
@@ -1384,21 +1382,21 @@ namespace Brilator.KMS.Utils
 
             for (int i = 0; i < members.Length; i++)
             {
-                if (!Int32.TryParse(members[i], out members2[i]))
+                if (!Int32.TryParse(members[i], out octets[i]))
                 {
                     return false;
                 }
-                if (members2[i] < 0 || members2[i] > 255)
+                if (octets[i] < 0 || octets[i] > 255)
                 {
                     return false;
                 }
             }
 
             ipStrNotDot = String.Format("{0:000}{1:000}{2:000}{3:000}",
-                                        members2[0],
-                                        members2[1],
-                                        members2[2],
-                                        members2[3]
+                                        octets[0],
+                                        octets[1],
+                                        octets[2],
+                                        octets[3]
                                         );
             return true;
         }
@@ -1502,7 +1500,7 @@ namespace Brilator.KMS.Utils
                 return null;
             }
 
-            List<EmployeeInfo> empList2 = new List<EmployeeInfo>(empList.Count);
+            List<EmployeeInfo> devEmpList = new List<EmployeeInfo>(empList.Count);
 
             IHWDevType hwdev = DevTypeReflection.GetHWDevType(devType);
 
@@ -1510,11 +1508,11 @@ namespace Brilator.KMS.Utils
             {
                 if (FilterEmp(emp, hwdev) != null)
                 {
-                    empList2.Add(emp);
+                    devEmpList.Add(emp);
                 }
             }
 
-            return empList2;
+            return devEmpList;
         }
         public static EmployeeInfo FilterEmp(EmployeeInfo ei, IHWDevType devType) {
             if (devType == null)
@@ -1551,7 +1549,7 @@ namespace Brilator.KMS.Utils
                 return null;
             }
 
-            List<DevAdminInfo> admList2 = new List<DevAdminInfo>(admList.Count);
+            List<DevAdminInfo> devAdmList = new List<DevAdminInfo>(admList.Count);
             IHWDevType hwdev = DevTypeReflection.GetHWDevType(devType);
             DevAdminInfo adm;
             foreach (DevAdminInfo device in admList)
@@ -1559,11 +1557,11 @@ namespace Brilator.KMS.Utils
                 adm = FilterAdm(device, hwdev);
                 if (adm != null)
                 {
-                    admList2.Add(adm);
+                    devAdmList.Add(adm);
                 }
             }
 
-            return admList2;
+            return devAdmList;
         }
         public static DevAdminInfo FilterAdm(DevAdminInfo adm, IHWDevType devType) {
             if (devType == null)
@@ -1760,8 +1758,7 @@ namespace Brilator.KMS.Utils
             secContent = Decompress(secContent);
 
             //remove the blank line at the beginning and at the end   去掉首尾空白行
-            string blanklinesPattern = "";
-            blanklinesPattern = @"^(?:[\r\n]*)(?<content>[\S\s]*?)(?:[\r\n]*)$";
+            string blanklinesPattern = @"^(?:[\r\n]*)(?<content>[\S\s]*?)(?:[\r\n]*)$";
             Match match = Regex.Match(secContent, blanklinesPattern);
             if (match.Success)
             {
@@ -1920,33 +1917,31 @@ namespace Brilator.KMS.Utils
 
         public static Image ResizeImage(string file, int width, int height, bool onlyResizeIfWider)
         {
-            using (Image stream = Image.FromFile(file))
+            using (Image image = Image.FromFile(file))
             {
                 // The two half turns cancel, so the pixels end in their loaded orientation.
-                stream.RotateFlip(RotateFlipType.Rotate180FlipNone); //Flip image
-                stream.RotateFlip(RotateFlipType.Rotate180FlipNone); //Flip image back
+                image.RotateFlip(RotateFlipType.Rotate180FlipNone); //Flip image
+                image.RotateFlip(RotateFlipType.Rotate180FlipNone); //Flip image back
 
                 // With onlyResizeIfWider set, a narrower image keeps its width instead of being
                 // enlarged.
-                if (onlyResizeIfWider && stream.Width <= width)
+                if (onlyResizeIfWider && image.Width <= width)
                 {
-                    width = stream.Width;
+                    width = image.Width;
                 }
 
                 // The aspect ratio is kept. For 800x600 at width 400, the height is 300. With a
                 // height limit of 200, the width becomes 800 * 200 / 600 = 266 and the height 200.
                 // Integer division rounds down.
-                int newHeight = stream.Height * width / stream.Width;
+                int newHeight = image.Height * width / image.Width;
                 if (newHeight > height)
                 {
                     // Resize with height instead
-                    width = stream.Width * height / stream.Height;
+                    width = image.Width * height / image.Height;
                     newHeight = height;
                 }
 
-                Image thumbnail = stream.GetThumbnailImage(width, newHeight, null, IntPtr.Zero);
-
-                return thumbnail;
+                return image.GetThumbnailImage(width, newHeight, null, IntPtr.Zero);
             }
         }
 
@@ -1982,8 +1977,7 @@ namespace Brilator.KMS.Utils
         {
             // The stream stays open for the life of the image, which may read from it.
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
         #endregion
     }
