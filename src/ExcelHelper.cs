@@ -27,10 +27,9 @@ public class ExcelHelper
     {
         HSSFWorkbook workbook = new HSSFWorkbook();
         MemoryStream ms = new MemoryStream();
-        string sheetNames = sheetName;
         // Names are split on commas and the i-th name is paired with Tables[i]. Tables beyond the
         // names are not exported; more names than tables throws.
-        string[] strSheetNames = sheetNames.Split(new char[] { ',' });
+        string[] strSheetNames = sheetName.Split(new char[] { ',' });
 
         for (int i = 0; i < strSheetNames.Length; i++)
         {

@@ -139,8 +139,7 @@ namespace Brilator.KMS.Types
                 return string.Empty;
             }
             //传入整机设备信息
-            string sDev;
-            sDev = "DeviceInfo( dev_id = \"" + this.DevID.ToString()
+            string sDev = "DeviceInfo( dev_id = \"" + this.DevID.ToString()
                 + "\"  dev_type = \"HW_HDCP\" comm_type = \"" + this.CommType.ToString().ToLower()
                 + "\" ip_address = \"" + this.IPAddress + "\"";
 
