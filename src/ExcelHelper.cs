@@ -35,7 +35,7 @@ public class ExcelHelper
         {
             HSSFSheet sheet = (HSSFSheet)workbook.CreateSheet(strSheetNames[i]);
             // Data starts at row 1 below the header, or at row 0 without one.
-            int insertOfDataSouce = 1;
+            int dataRowIndex = 1;
             if (haveHeader)
             {
                 HSSFRow headerRow = (HSSFRow)sheet.CreateRow(0);
@@ -43,23 +43,23 @@ public class ExcelHelper
                 {
                     headerRow.CreateCell(column.Ordinal).SetCellValue(column.ColumnName);
                 }
-                insertOfDataSouce = 1;
+                dataRowIndex = 1;
             }
             else
             {
-                insertOfDataSouce = 0;
+                dataRowIndex = 0;
             }
 
             foreach (DataRow row in sourceDs.Tables[i].Rows)
             {
-                HSSFRow dataRow = (HSSFRow)sheet.CreateRow(insertOfDataSouce);
+                HSSFRow dataRow = (HSSFRow)sheet.CreateRow(dataRowIndex);
                 foreach (DataColumn column in sourceDs.Tables[i].Columns)
                 {
                     // Every value is written as text through ToString, so numbers and dates become
                     // string cells and DBNull becomes an empty string.
                     dataRow.CreateCell(column.Ordinal).SetCellValue(row[column].ToString());
                 }
-                insertOfDataSouce++;
+                dataRowIndex++;
             }
         }
 

@@ -22,14 +22,15 @@ namespace Brilator.KMS.Utils
                 s.ShowDialog();
             }
         }
-        public void ShowSuccess(Form form1)
+        public void ShowSuccess(Form formToClose)
         {
             using (SaveSuccess s = new SaveSuccess())
             {
                 s.ShowDialog();
             }
-            // ShowDialog blocks, so form1 closes only after the user dismisses the confirmation.
-            form1.Close();
+            // ShowDialog blocks, so formToClose closes only after the user dismisses the
+            // confirmation.
+            formToClose.Close();
         }
 
         protected override void Dispose(bool disposing)

@@ -11,7 +11,7 @@ namespace Brilator.KMS.Utils
     {
         private Label labelUp = new Label();
         private Label labelDown = new Label();
-        private ProgressBar progressBar1 = new ProgressBar();
+        private ProgressBar progressBar = new ProgressBar();
         private Button buttonCancel = new Button();
         private bool _cancel;
 
@@ -19,12 +19,12 @@ namespace Brilator.KMS.Utils
         {
             labelUp.SetBounds(12, 9, 360, 20);
             labelDown.SetBounds(12, 32, 360, 20);
-            progressBar1.SetBounds(12, 58, 360, 23);
+            progressBar.SetBounds(12, 58, 360, 23);
             buttonCancel.SetBounds(297, 90, 75, 25);
             buttonCancel.Text = "取消";
             buttonCancel.Click += new EventHandler(buttonCancel_Click);
             ClientSize = new System.Drawing.Size(384, 125);
-            Controls.AddRange(new Control[] { labelUp, labelDown, progressBar1, buttonCancel });
+            Controls.AddRange(new Control[] { labelUp, labelDown, progressBar, buttonCancel });
         }
 
         /// <summary>
@@ -45,8 +45,8 @@ namespace Brilator.KMS.Utils
                 Invoke(new OperationProgress2Message(FuncProgress), total, done, msgUp, msgDown);
                 return;
             }
-            progressBar1.Maximum = (int)total;
-            progressBar1.Value = (int)Math.Min(done, total);
+            progressBar.Maximum = (int)total;
+            progressBar.Value = (int)Math.Min(done, total);
             labelUp.Visible = msgUp != "";
             labelUp.Text = msgUp;
             labelDown.Text = msgDown;
