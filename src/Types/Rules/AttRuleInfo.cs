@@ -186,121 +186,121 @@ namespace Brilator.KMS.Types.Rules
         /// </summary>
         public override bool Equals(object obj)
         {
-            AttRuleInfo ruleMy = obj as AttRuleInfo;
+            AttRuleInfo otherRule = obj as AttRuleInfo;
 
-            if (ruleMy == null)
+            if (otherRule == null)
             {
                 return false;
             }
 
-            if (ruleMy.RuleID != this.RuleID || ruleMy.RuleName != this.RuleName)
+            if (otherRule.RuleID != this.RuleID || otherRule.RuleName != this.RuleName)
             {
                 return false;
             }
 
-            if (ruleMy.listBasicInfo.Count != this.listBasicInfo.Count)
+            if (otherRule.listBasicInfo.Count != this.listBasicInfo.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listBasicInfo.Count; j++)
             {
-                if (!ruleMy.listBasicInfo[j].Equals(this.listBasicInfo[j]))
+                if (!otherRule.listBasicInfo[j].Equals(this.listBasicInfo[j]))
                 {
                     return false;
                 }
             }
 
-            if (ruleMy.listShiftRuleInfo.Count != this.listShiftRuleInfo.Count)
+            if (otherRule.listShiftRuleInfo.Count != this.listShiftRuleInfo.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listShiftRuleInfo.Count; j++)
             {
-                if (!ruleMy.listShiftRuleInfo[j].Equals(this.listShiftRuleInfo[j]))
+                if (!otherRule.listShiftRuleInfo[j].Equals(this.listShiftRuleInfo[j]))
                 {
                     return false;
                 }
             }
 
-            if (ruleMy.listLateLevel.Count != this.listLateLevel.Count)
+            if (otherRule.listLateLevel.Count != this.listLateLevel.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listLateLevel.Count; j++)
             {
-                if (!ruleMy.listLateLevel[j].Equals(this.listLateLevel[j]))
+                if (!otherRule.listLateLevel[j].Equals(this.listLateLevel[j]))
                 {
                     return false;
                 }
             }
 
-            if (ruleMy.listLeaveEarlyLevel.Count != this.listLeaveEarlyLevel.Count)
+            if (otherRule.listLeaveEarlyLevel.Count != this.listLeaveEarlyLevel.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listLeaveEarlyLevel.Count; j++)
             {
-                if (!ruleMy.listLeaveEarlyLevel[j].Equals(this.listLeaveEarlyLevel[j]))
+                if (!otherRule.listLeaveEarlyLevel[j].Equals(this.listLeaveEarlyLevel[j]))
                 {
                     return false;
                 }
             }
 
-            if (ruleMy.listUnnormaldayInfo.Count != this.listUnnormaldayInfo.Count)
+            if (otherRule.listUnnormaldayInfo.Count != this.listUnnormaldayInfo.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listUnnormaldayInfo.Count; j++)
             {
-                if (!ruleMy.listUnnormaldayInfo[j].Equals(this.listUnnormaldayInfo[j]))
+                if (!otherRule.listUnnormaldayInfo[j].Equals(this.listUnnormaldayInfo[j]))
                 {
                     return false;
                 }
             }
 
-            if (ruleMy.listOutShiftRatio.Count != this.listOutShiftRatio.Count)
+            if (otherRule.listOutShiftRatio.Count != this.listOutShiftRatio.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listOutShiftRatio.Count; j++)
             {
-                if (!ruleMy.listOutShiftRatio[j].Equals(this.listOutShiftRatio[j]))
+                if (!otherRule.listOutShiftRatio[j].Equals(this.listOutShiftRatio[j]))
                 {
                     return false;
                 }
             }
 
-            if (ruleMy.listOverTimeShiftRatio.Count != this.listOverTimeShiftRatio.Count)
+            if (otherRule.listOverTimeShiftRatio.Count != this.listOverTimeShiftRatio.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listOverTimeShiftRatio.Count; j++)
             {
-                if (!ruleMy.listOverTimeShiftRatio[j].Equals(this.listOverTimeShiftRatio[j]))
+                if (!otherRule.listOverTimeShiftRatio[j].Equals(this.listOverTimeShiftRatio[j]))
                 {
                     return false;
                 }
             }
 
-            if (ruleMy.listVacationShiftRatio.Count != this.listVacationShiftRatio.Count)
+            if (otherRule.listVacationShiftRatio.Count != this.listVacationShiftRatio.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listVacationShiftRatio.Count; j++)
             {
-                if (!ruleMy.listVacationShiftRatio[j].Equals(this.listVacationShiftRatio[j]))
+                if (!otherRule.listVacationShiftRatio[j].Equals(this.listVacationShiftRatio[j]))
                 {
                     return false;
                 }
             }
 
-            if (ruleMy.listReportItem.Count != this.listReportItem.Count)
+            if (otherRule.listReportItem.Count != this.listReportItem.Count)
             {
                 return false;
             }
             for (int j = 0; j < this.listReportItem.Count; j++)
             {
-                if (!ruleMy.listReportItem[j].Equals(this.listReportItem[j]))
+                if (!otherRule.listReportItem[j].Equals(this.listReportItem[j]))
                 {
                     return false;
                 }

@@ -153,14 +153,14 @@ namespace Brilator.KMS.Types.Rules
         public override bool Equals(object obj)
         {
             // A null argument or any object that is not a VacationShiftRatioInfo gives false.
-            VacationShiftRatioInfo objNew = (obj as VacationShiftRatioInfo);
-            if (objNew == null)
+            VacationShiftRatioInfo info = obj as VacationShiftRatioInfo;
+            if (info == null)
             {
                 return false;
             }
             // String fields use operator !=, which compares contents rather than references.
-            if (objNew.ID != ID || objNew.RuleID != RuleID || objNew.VacaType != VacaType || objNew.RoundAfterAddup != RoundAfterAddup || objNew.ClassByShift != ClassByShift || objNew.ComputeByTimes != ComputeByTimes ||
-                objNew.RoundType != RoundType || objNew.MinPeriodUnit != MinPeriodUnit || objNew.AbItemShow != AbItemShow || objNew.AbItemRatio != AbItemRatio || objNew.AbItemName != AbItemName || objNew.MinPeriod != MinPeriod)
+            if (info.ID != ID || info.RuleID != RuleID || info.VacaType != VacaType || info.RoundAfterAddup != RoundAfterAddup || info.ClassByShift != ClassByShift || info.ComputeByTimes != ComputeByTimes ||
+                info.RoundType != RoundType || info.MinPeriodUnit != MinPeriodUnit || info.AbItemShow != AbItemShow || info.AbItemRatio != AbItemRatio || info.AbItemName != AbItemName || info.MinPeriod != MinPeriod)
             {
                 return false;
             }
