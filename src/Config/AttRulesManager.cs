@@ -23,8 +23,7 @@ namespace Brilator.KMS.Config
                 // public, setting it beforehand overrides the mapped path.
                 if (filename == null)
                 {
-                    string ConfigFileName = "\\AttRules.config";
-                    filename = GetMapPath(ConfigFileName);                    
+                    filename = GetMapPath("\\AttRules.config");
                 }
                 return filename;
             }
